@@ -16,22 +16,6 @@ public class PrefabricationYardPermissionDefinitionProvider : PermissionDefiniti
         // after it.
         var group = context.GetGroup(PrefabricationYardPermissions.GroupName);
 
-        // This string must equal PrefabricationYardFeatures.EnableModule: "Ics.PrefabricationYard"
-        // + ".EnableModule" gives "Ics.PrefabricationYard.EnableModule". A mismatch would tie the
-        // permissions to a feature that is never defined.
-        var stateChecker = new PrefabricationYardEnableSimpleStateChecker("Ics.PrefabricationYard.EnableModule");
-        // The list is taken at this point, so the checker is attached only to permissions and
-        // children present before the loop, which are those created in Define. One checker
-        // instance is shared by all of them.
-        var permissions = group.GetPermissionsWithChildren();
-        foreach (var permission in permissions)
-        {
-            permission.StateCheckers.Add(stateChecker);
-        }
-
-
-        // Added after the state-checker loop above, so these permissions are not in the list that
-        // received the checker.
         var pedestalAreaPermission = group.AddPermission("PrefabricationYard.PrefabricationYardPedestalArea", L("Permission:PrefabricationYardPedestalArea"));
         pedestalAreaPermission.AddChild("PrefabricationYard.PrefabricationYardPedestalArea.Create", L("Permission:Create"));
         pedestalAreaPermission.AddChild("PrefabricationYard.PrefabricationYardPedestalArea.Update", L("Permission:Update"));
@@ -41,6 +25,19 @@ public class PrefabricationYardPermissionDefinitionProvider : PermissionDefiniti
         productionTypePermission.AddChild("PrefabricationYard.PrefabricationYardProductionType.Create", L("Permission:Create"));
         productionTypePermission.AddChild("PrefabricationYard.PrefabricationYardProductionType.Update", L("Permission:Update"));
         productionTypePermission.AddChild("PrefabricationYard.PrefabricationYardProductionType.Delete", L("Permission:Delete"));
+
+        // This string must equal PrefabricationYardFeatures.EnableModule: "Ics.PrefabricationYard"
+        // + ".EnableModule" gives "Ics.PrefabricationYard.EnableModule". A mismatch would tie the
+        // permissions to a feature that is never defined.
+        var stateChecker = new PrefabricationYardEnableSimpleStateChecker("Ics.PrefabricationYard.EnableModule");
+        // The list is taken at this point, so the checker is attached to every permission and
+        // child of the group, those created in Define and those added above. One checker
+        // instance is shared by all of them.
+        var permissions = group.GetPermissionsWithChildren();
+        foreach (var permission in permissions)
+        {
+            permission.StateCheckers.Add(stateChecker);
+        }
     }
 
     /// <summary>
