@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.PrefabricationYard.Enums;
+
+public enum PrefabricationYardPedestalRequestType
+{
+    Default
+}

@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.PrefabricationYard.Enums;
+
+public enum PrefabricationYardPedestalState
+{
+    Free,
+    Occupied
+}
