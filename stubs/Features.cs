@@ -49,11 +49,11 @@ namespace Volo.Abp.Features
 
         public FeatureDefinition AddFeature(
             string name,
-            string defaultValue = null,
-            LocalizableString displayName = null,
-            LocalizableString description = null,
-            ToggleStringValueType valueType = null,
-            bool isVisibleToClients = true)
+            string defaultValue,
+            LocalizableString displayName,
+            LocalizableString description,
+            ToggleStringValueType valueType,
+            bool isVisibleToClients)
         {
             var feature = new FeatureDefinition
             {
