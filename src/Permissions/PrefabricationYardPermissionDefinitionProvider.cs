@@ -16,15 +16,15 @@ public class PrefabricationYardPermissionDefinitionProvider : PermissionDefiniti
         // after it.
         var group = context.GetGroup(PrefabricationYardPermissions.GroupName);
 
-        var pedestalAreaPermission = group.AddPermission("PrefabricationYard.PrefabricationYardPedestalArea", L("Permission:PrefabricationYardPedestalArea"));
-        pedestalAreaPermission.AddChild("PrefabricationYard.PrefabricationYardPedestalArea.Create", L("Permission:Create"));
-        pedestalAreaPermission.AddChild("PrefabricationYard.PrefabricationYardPedestalArea.Update", L("Permission:Update"));
-        pedestalAreaPermission.AddChild("PrefabricationYard.PrefabricationYardPedestalArea.Delete", L("Permission:Delete"));
+        var pedestalAreaPermission = group.AddPermission(PrefabricationYardPermissions.PrefabricationYardPedestalArea.Default, L("Permission:PrefabricationYardPedestalArea"));
+        pedestalAreaPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestalArea.Create, L("Permission:Create"));
+        pedestalAreaPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestalArea.Update, L("Permission:Update"));
+        pedestalAreaPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestalArea.Delete, L("Permission:Delete"));
 
-        var productionTypePermission = group.AddPermission("PrefabricationYard.PrefabricationYardProductionType", L("Permission:PrefabricationYardProductionType"));
-        productionTypePermission.AddChild("PrefabricationYard.PrefabricationYardProductionType.Create", L("Permission:Create"));
-        productionTypePermission.AddChild("PrefabricationYard.PrefabricationYardProductionType.Update", L("Permission:Update"));
-        productionTypePermission.AddChild("PrefabricationYard.PrefabricationYardProductionType.Delete", L("Permission:Delete"));
+        var productionTypePermission = group.AddPermission(PrefabricationYardPermissions.PrefabricationYardProductionType.Default, L("Permission:PrefabricationYardProductionType"));
+        productionTypePermission.AddChild(PrefabricationYardPermissions.PrefabricationYardProductionType.Create, L("Permission:Create"));
+        productionTypePermission.AddChild(PrefabricationYardPermissions.PrefabricationYardProductionType.Update, L("Permission:Update"));
+        productionTypePermission.AddChild(PrefabricationYardPermissions.PrefabricationYardProductionType.Delete, L("Permission:Delete"));
 
         // This string must equal PrefabricationYardFeatures.EnableModule: "Ics.PrefabricationYard"
         // + ".EnableModule" gives "Ics.PrefabricationYard.EnableModule". A mismatch would tie the
@@ -40,38 +40,33 @@ public class PrefabricationYardPermissionDefinitionProvider : PermissionDefiniti
         }
     }
 
-    /// <summary>
-    /// Each name literal here must match the constants in PrefabricationYardPermissions. For
-    /// example, "PrefabricationYard" + ".PrefabricationYardInfo" + ".Create" gives
-    /// "PrefabricationYard.PrefabricationYardInfo.Create".
-    /// </summary>
     public override void Define(IPermissionDefinitionContext context)
     {
         var myGroup = context.AddGroup(PrefabricationYardPermissions.GroupName,L("Permission:PrefabricationYard"));
 
 
-        var prefabricationYardInfoPermission = myGroup.AddPermission("PrefabricationYard.PrefabricationYardInfo", L("Permission:PrefabricationYardInfo"));
-        prefabricationYardInfoPermission.AddChild("PrefabricationYard.PrefabricationYardInfo.Create", L("Permission:Create"));
-        prefabricationYardInfoPermission.AddChild("PrefabricationYard.PrefabricationYardInfo.Update", L("Permission:Update"));
-        prefabricationYardInfoPermission.AddChild("PrefabricationYard.PrefabricationYardInfo.Delete", L("Permission:Delete"));
+        var prefabricationYardInfoPermission = myGroup.AddPermission(PrefabricationYardPermissions.PrefabricationYardInfo.Default, L("Permission:PrefabricationYardInfo"));
+        prefabricationYardInfoPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardInfo.Create, L("Permission:Create"));
+        prefabricationYardInfoPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardInfo.Update, L("Permission:Update"));
+        prefabricationYardInfoPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardInfo.Delete, L("Permission:Delete"));
 
 
 
-        var pedestalGroupPermission = myGroup.AddPermission("PrefabricationYard.PrefabricationYardPedestalGroup", L("Permission:PrefabricationYardPedestalGroup"));
-        pedestalGroupPermission.AddChild("PrefabricationYard.PrefabricationYardPedestalGroup.Create", L("Permission:Create"));
-        pedestalGroupPermission.AddChild("PrefabricationYard.PrefabricationYardPedestalGroup.Update", L("Permission:Update"));
-        pedestalGroupPermission.AddChild("PrefabricationYard.PrefabricationYardPedestalGroup.Delete", L("Permission:Delete"));
+        var pedestalGroupPermission = myGroup.AddPermission(PrefabricationYardPermissions.PrefabricationYardPedestalGroup.Default, L("Permission:PrefabricationYardPedestalGroup"));
+        pedestalGroupPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestalGroup.Create, L("Permission:Create"));
+        pedestalGroupPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestalGroup.Update, L("Permission:Update"));
+        pedestalGroupPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestalGroup.Delete, L("Permission:Delete"));
 
-        var pedestalPermission = myGroup.AddPermission("PrefabricationYard.PrefabricationYardPedestal", L("Permission:PrefabricationYardPedestal"));
-        pedestalPermission.AddChild("PrefabricationYard.PrefabricationYardPedestal.Create", L("Permission:Create"));
-        pedestalPermission.AddChild("PrefabricationYard.PrefabricationYardPedestal.Update", L("Permission:Update"));
-        pedestalPermission.AddChild("PrefabricationYard.PrefabricationYardPedestal.Delete", L("Permission:Delete"));
+        var pedestalPermission = myGroup.AddPermission(PrefabricationYardPermissions.PrefabricationYardPedestal.Default, L("Permission:PrefabricationYardPedestal"));
+        pedestalPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestal.Create, L("Permission:Create"));
+        pedestalPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestal.Update, L("Permission:Update"));
+        pedestalPermission.AddChild(PrefabricationYardPermissions.PrefabricationYardPedestal.Delete, L("Permission:Delete"));
 
 
-        var storagePermission = myGroup.AddPermission("PrefabricationYard.PrefabricationYardStorage", L("Permission:PrefabricationYardStorage"));
-        storagePermission.AddChild("PrefabricationYard.PrefabricationYardStorage.Create", L("Permission:Create"));
-        storagePermission.AddChild("PrefabricationYard.PrefabricationYardStorage.Update", L("Permission:Update"));
-        storagePermission.AddChild("PrefabricationYard.PrefabricationYardStorage.Delete", L("Permission:Delete"));
+        var storagePermission = myGroup.AddPermission(PrefabricationYardPermissions.PrefabricationYardStorage.Default, L("Permission:PrefabricationYardStorage"));
+        storagePermission.AddChild(PrefabricationYardPermissions.PrefabricationYardStorage.Create, L("Permission:Create"));
+        storagePermission.AddChild(PrefabricationYardPermissions.PrefabricationYardStorage.Update, L("Permission:Update"));
+        storagePermission.AddChild(PrefabricationYardPermissions.PrefabricationYardStorage.Delete, L("Permission:Delete"));
     }
 
     /// <summary>

@@ -4,7 +4,7 @@ namespace Zalvotia.Ics.PrefabricationYard.Permissions;
 
 /// <summary>
 /// Permission name constants, built by concatenation from GroupName. Renaming GroupName changes
-/// every permission name and must be matched by the literals in the definition provider.
+/// every permission name.
 /// </summary>
 public class PrefabricationYardPermissions
 {
