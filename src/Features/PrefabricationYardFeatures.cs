@@ -9,8 +9,8 @@ public class PrefabricationYardFeatures
 {
     public const string GroupName = "Ics.PrefabricationYard";
     /// <summary>
-    /// This gives "Ics.PrefabricationYard.EnableModule", the same literal used by the permission
-    /// state checker.
+    /// This gives "Ics.PrefabricationYard.EnableModule", the feature that the permission state
+    /// checker reads.
     /// </summary>
     public const string EnableModule  = GroupName + ".EnableModule";
 

@@ -1,3 +1,4 @@
+using Zalvotia.Ics.PrefabricationYard.Features;
 using Zalvotia.Ics.PrefabricationYard.Localization;
 using Volo.Abp.Authorization.Permissions;
 using Volo.Abp.Localization;
@@ -26,10 +27,7 @@ public class PrefabricationYardPermissionDefinitionProvider : PermissionDefiniti
         productionTypePermission.AddChild(PrefabricationYardPermissions.PrefabricationYardProductionType.Update, L("Permission:Update"));
         productionTypePermission.AddChild(PrefabricationYardPermissions.PrefabricationYardProductionType.Delete, L("Permission:Delete"));
 
-        // This string must equal PrefabricationYardFeatures.EnableModule: "Ics.PrefabricationYard"
-        // + ".EnableModule" gives "Ics.PrefabricationYard.EnableModule". A mismatch would tie the
-        // permissions to a feature that is never defined.
-        var stateChecker = new PrefabricationYardEnableSimpleStateChecker("Ics.PrefabricationYard.EnableModule");
+        var stateChecker = new PrefabricationYardEnableSimpleStateChecker(PrefabricationYardFeatures.EnableModule);
         // The list is taken at this point, so the checker is attached to every permission and
         // child of the group, those created in Define and those added above. One checker
         // instance is shared by all of them.
